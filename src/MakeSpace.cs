@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class MakeSpace : MonoBehaviour 
+{
+	UIRoot _root;
+
+	public int ScreenWidth = 640;
+	public int ScreenHeight = 960;
+	// Use this for initialization
+	void Awake () 
+	{
+		_root = GetComponent<UIRoot>();
+		// Missing UIRoot or non-positive design size leaves scaling untouched.
+		if( null == _root || ScreenWidth <= 0 || ScreenHeight <= 0 )
+			return;
+
+		int tempHeigth = ScreenHeight;
+		// Ratio of screen aspect to design aspect; 1136x640 screen on 640x960 design gives 1.18,
+		// so height becomes 1135.
+		float tempScale =(float)( Screen.height*ScreenWidth)/ (float)(Screen.width*tempHeigth);
+		if( tempScale >1f )
+		{
+			tempHeigth = (int)((float)tempHeigth*tempScale);
+		}
+		
+		if( _root.manualHeight !=  tempHeigth)
+		{
+			_root.manualHeight = tempHeigth;
+		}
+		Debug.Log("##### _root.manualHeight:"+_root.manualHeight+" h:"+tempHeigth);
+		Debug.Log("###### Screen.width:"+Screen.width+" Screen.height:"+Screen.height);
+	}
+}
