@@ -948,6 +948,7 @@ public class TouchPoint : MonoBehaviour {
 					EventFlug[1,3,5] = true;
 					JissekiFlug[1,3] = true;
 					ScreenMovingReset();
+					Stage_BathTap = 1;
 					Stage_BathTapChange("Tap");
 					EventName = string.Empty;
 	     			StageBGM(1);
