@@ -20,7 +20,7 @@ public static class Player {
 			KeyCode key;
 			float seconds;
 			if (words[0] == "tap") {
-				GameObject target = FindActive(argument);
+				GameObject target = GameObject.FindActive(argument);
 				if (target == null) {
 					Console.WriteLine("nothing to tap: " + argument);
 				} else {
@@ -54,13 +54,6 @@ public static class Player {
 		foreach (string name in touchNames) {
 			new GameObject(name);
 		}
-	}
-
-	private static GameObject FindActive(string name) {
-		foreach (GameObject go in GameObject.scene) {
-			if (go.activeSelf && go.name == name) {return go;}
-		}
-		return null;
 	}
 
 	private static void Frame() {

@@ -85,12 +85,17 @@ namespace UnityEngine {
 		}
 		public static GameObject Find(string name) {
 			if (string.IsNullOrEmpty(name)) {return null;}
-			foreach (GameObject go in scene) {
-				if (go.activeSelf && go.name == name) {return go;}
-			}
+			GameObject found = FindActive(name);
+			if (found != null) {return found;}
 			GameObject blank = new GameObject(name);
 			blank.placeholder = true;
 			return blank;
+		}
+		internal static GameObject FindActive(string name) {
+			foreach (GameObject go in scene) {
+				if (go.activeSelf && go.name == name) {return go;}
+			}
+			return null;
 		}
 	}
 
