@@ -455,6 +455,7 @@ public class TouchPoint : MonoBehaviour {
 			PhotoSpriteChange(1, "bath_000_0");
 			FadeIOPresets("out");
 			Sys_WalkPoint = ("Left");
+			Stage_Prace = "Left";
 			StageBGM(1);
         }
         if (Application.loadedLevelName == "stage03") {

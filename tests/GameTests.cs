@@ -169,7 +169,7 @@ public class GameTests {
 		string output = Play("stage02", "wait 2\n" + Taps("$Middle", "$Middle", "Left_Mirror", "$Prev", "Left_Shower", "$Prev", "Left_Tap", "$Prev")
 			+ Taps("$Middle", "$Middle", "$Middle", "$Middle", "$Middle", "$Middle")
 			+ Taps("Left_Mirror", "$Prev", "Left_Mirror", "$Prev", "Left_Mirror", "$Prev")
-			+ Taps("Left_Tap", "$Prev", "Left_Tap", "$Prev", "Left_Tap") + "show\n" + Taps("$Prev") + "show\n"
+			+ Taps("$Move", "$Move", "Left_Tap", "$Prev", "Left_Tap", "$Prev", "Left_Tap") + "show\n" + Taps("$Prev") + "show\n"
 			+ Taps("Left_Shower", "$Prev", "Left_Shower", "$Prev", "Left_Shower", "$Prev")
 			+ Taps("Left_Hole", "$Prev", "Left_Hole", "$Prev", "Left_Hole", "$Prev", "$Middle") + "tap $Move\nwait 1\nshow\ntap SS_Stage03_Touch\nwait 2\n");
 		List<string> shows = Shows(output);
