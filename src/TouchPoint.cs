@@ -676,7 +676,7 @@ public class TouchPoint : MonoBehaviour {
 				SetMSF(6, true);
 			} else if (GetMSF(7, false)) {
 				TouchWait();
-				ImpactIO(1, 0, 0, "Mes4");
+				ImpactIO(1, 0, 0.005f, "Mes4");
 				SetMSF(7, true);
 			} else if (GetMSF(7, true)) {
 				Impact_Sprite2Label = false;
@@ -1551,8 +1551,7 @@ public class TouchPoint : MonoBehaviour {
 						FadeIOPresets("fin!");
 						ScreenMoving(-198, -190, 1.84f);
 						EventInit("Ohuro_Time", 200, true);
-					}
-					if (EventFlug[1,7,0] && !EventFlug[1,7,1]) {
+					} else if (EventFlug[1,7,0] && !EventFlug[1,7,1]) {
 						StopSound("BG");
 						PlaySound("SE", "Shock_Big");
 						FadeIOPresets("fin!");
@@ -2135,7 +2134,7 @@ public class TouchPoint : MonoBehaviour {
 			if (Sound) {PlaySound("SE", "Post_Close");}
 			SpriteAlfaChange("Post_Open", 0f);
 		} else {
-			if (Sound) {Bgm_as[1].time = UnityEngine.Random.Range(0f, 30f); PlaySound("BG", "Post");}
+			if (Sound) {PlaySound("BG", "Post"); Bgm_as[1].time = UnityEngine.Random.Range(0f, 30f);}
 			if (Sound) {PlaySound("SE", "Post_Open");}
 			SpriteAlfaChange("Post_Open", 1f);
 		}
