@@ -14,20 +14,20 @@ public class MakeSpace : MonoBehaviour
 		if( null == _root || ScreenWidth <= 0 || ScreenHeight <= 0 )
 			return;
 
-		int tempHeigth = ScreenHeight;
+		int tempHeight = ScreenHeight;
 		// Ratio of screen aspect to design aspect; 1136x640 screen on 640x960 design gives 1.18,
 		// so height becomes 1135.
-		float tempScale =(float)( Screen.height*ScreenWidth)/ (float)(Screen.width*tempHeigth);
+		float tempScale =(float)( Screen.height*ScreenWidth)/ (Screen.width*tempHeight);
 		if( tempScale >1f )
 		{
-			tempHeigth = (int)((float)tempHeigth*tempScale);
+			tempHeight = (int)(tempHeight*tempScale);
 		}
 		
-		if( _root.manualHeight !=  tempHeigth)
+		if( _root.manualHeight !=  tempHeight)
 		{
-			_root.manualHeight = tempHeigth;
+			_root.manualHeight = tempHeight;
 		}
-		Debug.Log("##### _root.manualHeight:"+_root.manualHeight+" h:"+tempHeigth);
+		Debug.Log("##### _root.manualHeight:"+_root.manualHeight+" h:"+tempHeight);
 		Debug.Log("###### Screen.width:"+Screen.width+" Screen.height:"+Screen.height);
 	}
 }
