@@ -74,7 +74,7 @@ public class TouchPoint : MonoBehaviour {
 			int y = 0;
 			while (y < 8) {
 				for (int x=0; x<8; x++) {
-					EventFlug[i,y,x] = PlayerPrefs.GetInt("EF" + i + y + x) == 1 ? true : false;
+					EventFlug[i,y,x] = PlayerPrefs.GetInt("EF" + i + y + x) == 1;
 				}
 				y++;
 			}
@@ -86,14 +86,14 @@ public class TouchPoint : MonoBehaviour {
 		while (i < 3) {
 			int y = 0;
 			while (y < 8) {
-				JissekiFlug[i,y] = PlayerPrefs.GetInt("EF" + i + y) == 1 ? true : false;
+				JissekiFlug[i,y] = PlayerPrefs.GetInt("EF" + i + y) == 1;
 				y++;
 			}
 			i++;
 		}
 		i = 0;
 		while (i < 3) {
-			StageFlug[i] = PlayerPrefs.GetInt("EF" + i) == 1 ? true : false;
+			StageFlug[i] = PlayerPrefs.GetInt("EF" + i) == 1;
 			i++;
 		}
 		Stage_DoorLock = PlayerPrefs.GetInt("Stage_DoorLock");
@@ -833,7 +833,7 @@ public class TouchPoint : MonoBehaviour {
      			}
      		}
      		if (EventName == "Knob_13") {
-      			if (Event_i >= 1f-(((float)Stage_Door13/(float)14)*1f)) {
+      			if (Event_i >= 1f-((float)Stage_Door13/14)) {
       				Stage_Door13++;
 					EventName = string.Empty;
 					Stage_DoorLock = 0;
@@ -2565,19 +2565,19 @@ public class TouchPoint : MonoBehaviour {
     	int FMSFNum = FalseMSFNum - 1;
     	if (AutoSetting == false) {
 	    	if (FMSFNum != -1) {
-	    		r = GetSoundTime(Type, Name) > Second && MovieSoundFlug[FMSFNum] == true && MovieSoundFlug[FalseMSFNum] == false ? true : false;
+	    		r = GetSoundTime(Type, Name) > Second && MovieSoundFlug[FMSFNum] == true && MovieSoundFlug[FalseMSFNum] == false;
 	    	} else {
-	    		r = GetSoundTime(Type, Name) > Second && MovieSoundFlug[FalseMSFNum] == false ? true : false;
+	    		r = GetSoundTime(Type, Name) > Second && MovieSoundFlug[FalseMSFNum] == false;
 	    	}
     	} else {
 	    	if (FMSFNum != -1) {
-	    		r = GetSoundTime(Type, Name) > Second && MovieSoundFlug[FMSFNum] == true && MovieSoundFlug[FalseMSFNum] == false ? true : false;
+	    		r = GetSoundTime(Type, Name) > Second && MovieSoundFlug[FMSFNum] == true && MovieSoundFlug[FalseMSFNum] == false;
 	    		if (GetSoundTime(Type, Name) > Second) {
 	    			MovieSoundFlug[FMSFNum] = true;
 	    			MovieSoundFlug[FalseMSFNum] = true;
 	    		}
 	    	} else {
-	    		r = GetSoundTime(Type, Name) > Second && MovieSoundFlug[FalseMSFNum] == false ? true : false;
+	    		r = GetSoundTime(Type, Name) > Second && MovieSoundFlug[FalseMSFNum] == false;
 	    		if (GetSoundTime(Type, Name) > Second) {
 	    			MovieSoundFlug[FalseMSFNum] = true;
 	    		}
@@ -2586,7 +2586,7 @@ public class TouchPoint : MonoBehaviour {
     	return r;
     }
     private bool GetMSF (int Num, bool IO) {
-    	return MovieSoundFlug[Num] == IO ? true : false;
+    	return MovieSoundFlug[Num] == IO;
     }
     private void SetMSF (int Num, bool IO) {
     	MovieSoundFlug[Num] = IO;
