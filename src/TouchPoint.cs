@@ -260,8 +260,8 @@ public class TouchPoint : MonoBehaviour {
 	private AudioClip[] Se = new AudioClip[25];
 	private AudioSource[] Se_as = new AudioSource[25];
 	private string[] Se_n = new string[25];
-	private GameObject[] ObjSelect = new GameObject[14];
-	private  string[] ObjSelName = new string[14];
+	private GameObject[] ObjSelect = new GameObject[ObjMax];
+	private  string[] ObjSelName = new string[ObjMax];
 	private const int ObjMax = 14;
 	private bool[,,] EventFlug = new bool[3,8,8];
 	private bool[,] JissekiFlug = new bool[3,8];
