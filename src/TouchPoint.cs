@@ -31,8 +31,7 @@ public class TouchPoint : MonoBehaviour {
 			int y = 0;
 			while (y < 8) {
 				for (int x=0; x<8; x++) {
-					int fflug = EventFlug[i,y,x] ? 1 : 0;
-					PlayerPrefs.SetInt("EF" + i + y + x, fflug);
+					PlayerPrefs.SetInt("EF" + i + y + x, EventFlug[i,y,x] ? 1 : 0);
 				}
 				y++;
 			}
@@ -42,16 +41,14 @@ public class TouchPoint : MonoBehaviour {
 		while (i < 3) {
 			int y = 0;
 			while (y < 8) {
-				int fflug = JissekiFlug[i,y] ? 1 : 0;
-				PlayerPrefs.SetInt("EF" + i + y, fflug);
+				PlayerPrefs.SetInt("EF" + i + y, JissekiFlug[i,y] ? 1 : 0);
 				y++;
 			}
 			i++;
 		}
 		i = 0;
 		while (i < 3) {
-			int fflug = StageFlug[i] ? 1 : 0;
-			PlayerPrefs.SetInt("EF" + i, fflug);
+			PlayerPrefs.SetInt("EF" + i, StageFlug[i] ? 1 : 0);
 			i++;
 		}
 		PlayerPrefs.SetInt("Stage_DoorLock", Stage_DoorLock);
@@ -2300,24 +2297,22 @@ public class TouchPoint : MonoBehaviour {
 		CompoIOGroup(GroupName, true);
 	}
 	private void SpriteAlfaChange(string ComponentName, float alfa) {
-		UISprite photossp = GameObject.Find(ComponentName).GetComponent<UISprite>();
-		Color tmpcolor = photossp.color;
+		UISprite sprite = GameObject.Find(ComponentName).GetComponent<UISprite>();
+		Color tmpcolor = sprite.color;
 		tmpcolor.a = alfa;
-		photossp.color = tmpcolor;
+		sprite.color = tmpcolor;
 	}
 	private void PosChange(string ComponentName, int x, int y) {
-		GameObject tmpgo = GameObject.Find(ComponentName);
-		tmpgo.transform.localPosition = new Vector2 (x,y);
+		GameObject.Find(ComponentName).transform.localPosition = new Vector2 (x,y);
 	}
 	private void LabelAlfaChange(string ComponentName, float alfa) {
-		UILabel photossp = GameObject.Find(ComponentName).GetComponent<UILabel>();
-		Color tmpcolor = photossp.color;
+		UILabel label = GameObject.Find(ComponentName).GetComponent<UILabel>();
+		Color tmpcolor = label.color;
 		tmpcolor.a = alfa;
-		photossp.color = tmpcolor;
+		label.color = tmpcolor;
 	}
 	private void LabelMesChange(string ComponentName, string mes) {
-		UILabel labemes = GameObject.Find(ComponentName).GetComponent<UILabel>();
-		labemes.text = mes;
+		GameObject.Find(ComponentName).GetComponent<UILabel>().text = mes;
 	}
 	private void CompoIO(string ComponentName, bool Switch) {
 		i = 0;
