@@ -2696,8 +2696,8 @@ public class TouchPoint : MonoBehaviour {
     }
     private void JissekiPhoto(int Stage, int Num) {
     	string	PhotoName = string.Empty;
-    	int PhotoJdJ = Stage * 10 + Num;
-    	string gn = string.Empty;
+    	int PhotoId = Stage * 10 + Num;
+    	string GraphName = string.Empty;
      	if (JissekiFlug[Stage,Num]) {
      		if (Stage == 0) {
      			if (Num == 0) {
@@ -2781,21 +2781,21 @@ public class TouchPoint : MonoBehaviour {
      		SpriteAlfaChange("graph_Stand2", 0f);
      		SpriteAlfaChange("graph_Stand3", 0f);
      		SpriteAlfaChange("graph_Stand4", 0f);
-     		if (PhotoName == "ssnoise" || PhotoName == "ssface" || PhotoJdJ == 27) {
-     			gn = "graph_Stand4";
+     		if (PhotoName == "ssnoise" || PhotoName == "ssface" || PhotoId == 27) {
+     			GraphName = "graph_Stand4";
      		} else {
-	     		if (0 <= PhotoJdJ && PhotoJdJ <= 7) {
-	     			gn = "graph_Stand1";
+	     		if (0 <= PhotoId && PhotoId <= 7) {
+	     			GraphName = "graph_Stand1";
 	     		}
-	     		if (10 <= PhotoJdJ && PhotoJdJ <= 16) {
-	     			gn = "graph_Stand2";
+	     		if (10 <= PhotoId && PhotoId <= 16) {
+	     			GraphName = "graph_Stand2";
 	     		}
-	     		if (17 <= PhotoJdJ && PhotoJdJ <= 26) {
-	     			gn = "graph_Stand3";
+	     		if (17 <= PhotoId && PhotoId <= 26) {
+	     			GraphName = "graph_Stand3";
 	     		}
      		}
- 			jgraph = GameObject.Find(gn).GetComponent<UISprite>();
-     		SpriteAlfaChange(gn, 1f);
+ 			jgraph = GameObject.Find(GraphName).GetComponent<UISprite>();
+     		SpriteAlfaChange(GraphName, 1f);
 			jgraph.spriteName = PhotoName;
      	}
     }
