@@ -10,9 +10,6 @@ namespace UnityEngine {
 
 	public class Component {
 		public GameObject gameObject;
-		public Transform transform {
-			get { return gameObject.transform; }
-		}
 		public T GetComponent<T>() where T : Component, new() {
 			return gameObject.GetComponent<T>();
 		}
